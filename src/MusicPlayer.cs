@@ -45,6 +45,11 @@ public class MusicPlayer : MonoBehaviour {
     }
     public void Play() {
         if (current_song != -1) {
+            if (myClip != null) {
+                // Frees the previous request and its clip before loading the next song.
+                myClip.Dispose();
+                Destroy(audiosource_player.clip);
+            }
             myClip = new WWW("file:///" + files[current_song].FullName);
             // Loading is asynchronous, so the clip is only assigned here and LateUpdate starts
             // playback once it is ready.

@@ -41,8 +41,10 @@ public class MusicTests : IDisposable {
         Assert.False(music.audiosource_player.isPlaying);
         Engine.Frame();
         Assert.True(music.audiosource_player.isPlaying);
-        Assert.Equal("test song.mp3", music.audiosource_player.clip.name);
+        var first = music.audiosource_player.clip;
+        Assert.Equal("test song.mp3", first.name);
         music.Prev();
+        Assert.True(first == null);
         Assert.Equal("LAST.MP3", music.song_name.text);
         Assert.Equal("last.mp3", music.audiosource_player.clip.name);
         music.Next();

@@ -12,6 +12,22 @@ namespace UnityEngine
     public class Object
     {
         public string name;
+        bool destroyed;
+
+        /// <summary>Frees the object; as in the engine, it then compares equal to null.</summary>
+        public static void Destroy(Object target)
+        {
+            if ((object)target != null) target.destroyed = true;
+        }
+
+        public static bool operator ==(Object a, Object b)
+        {
+            return (a is null || a.destroyed) ? (b is null || b.destroyed) : ReferenceEquals(a, b);
+        }
+
+        public static bool operator !=(Object a, Object b) { return !(a == b); }
+        public override bool Equals(object other) { return base.Equals(other); }
+        public override int GetHashCode() { return base.GetHashCode(); }
 
         /// <summary>Copies the original's GameObject, live in the scene, with a member-wise copy of each component.</summary>
         public static T Instantiate<T>(T original) where T : Object
@@ -105,10 +121,10 @@ namespace UnityEngine
     }
 
     /// <summary>Reads the file that a file:/// URL names.</summary>
-    public class WWW
+    public class WWW : IDisposable
     {
         readonly string path;
-        readonly byte[] bytes;
+        byte[] bytes;
 
         public WWW(string url)
         {
@@ -120,6 +136,8 @@ namespace UnityEngine
         {
             return new AudioClip { name = Path.GetFileName(path), isReadyToPlay = bytes != null };
         }
+
+        public void Dispose() { bytes = null; }
     }
 
     public struct Rect
