@@ -16,7 +16,7 @@ public class MusicPlayer : MonoBehaviour {
     string myPath = "/sdcard/music";
     DirectoryInfo MusicFolder;
 
-    WWW myClip;
+    WWW songRequest;
     bool play = false;
     [HideInInspector]
     public int current_song = -1;
@@ -45,15 +45,15 @@ public class MusicPlayer : MonoBehaviour {
     }
     public void Play() {
         if (current_song != -1) {
-            if (myClip != null) {
+            if (songRequest != null) {
                 // Frees the previous request and its clip before loading the next song.
-                myClip.Dispose();
+                songRequest.Dispose();
                 Destroy(audiosource_player.clip);
             }
-            myClip = new WWW("file:///" + files[current_song].FullName);
+            songRequest = new WWW("file:///" + files[current_song].FullName);
             // Loading is asynchronous, so the clip is only assigned here and LateUpdate starts
             // playback once it is ready.
-            audiosource_player.clip = myClip.GetAudioClip(false, false);
+            audiosource_player.clip = songRequest.GetAudioClip(false, false);
             play = true;
         }
     }
