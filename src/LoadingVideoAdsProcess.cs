@@ -46,14 +46,13 @@ public class LoadingVideoAdsProcess : MonoBehaviour
     {
         loading_ads.SetActive(false);
     }
-    public void ProcessLoadingResult(bool _isFail, bool isCn = false)
+    public void ProcessLoadingResult(bool isFail, bool isCn = false)
     {
-        if (_isFail)
+        if (isFail)
         {
             // The failure text is replaced only when loading failed; otherwise the previous text
             // stays.
-            string _loading_result = isCn ? "视频加载失败!!" : "Video Loading Fail !!";
-            loading_result.GetComponent<Text>().text = _loading_result;
+            loading_result.GetComponent<Text>().text = isCn ? "视频加载失败!!" : "Video Loading Fail !!";
         }
 
         loading_ads.SetActive(true);
