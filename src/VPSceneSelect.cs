@@ -19,7 +19,7 @@ public class VPSceneSelect : MonoBehaviour {
     {
         // Runs every GUI event; eleven columns put all entries on one row, a 300x50 box centred
         // horizontally starting at 90% of screen height.
-        this.VPselGridInt = GUI.SelectionGrid(new Rect(UnityEngine.Screen.width / 2 - 150, UnityEngine.Screen.height * 0.9f, 300, 50), this.VPselGridInt, this.VPselStrings, 11);
+        this.VPselGridInt = GUI.SelectionGrid(new Rect(Screen.width / 2 - 150, Screen.height * 0.9f, 300, 50), this.VPselGridInt, this.VPselStrings, 11);
         // Index N loads "Scene" + (N+1), e.g. button "1" (index 0) loads Scene1; names must exist
         // in build settings.
         if (this.VPselGridInt == 0) {
